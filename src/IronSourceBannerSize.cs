@@ -1,0 +1,11 @@
+using System;
+
+public enum IronSourceBannerSize
+{
+    BANNER = 1,
+    LARGE_BANNER = 2,
+    RECTANGLE_BANNER = 3,
+    [Obsolete]
+    TABLET_BANNER = 4,
+    SMART_BANNER = 5
+}

@@ -1,0 +1,6 @@
+public enum TransformProperty
+{
+    POSITION = 0,
+    ROTATION = 1,
+    SCALE = 2
+}

@@ -1,0 +1,29 @@
+using UnityEngine;
+
+public class adjustToScreen : MonoBehaviour
+{
+	public bool ShouldScale;
+
+	public bool scalexy;
+
+	private void Awake()
+	{
+	}
+
+	private void Start()
+	{
+		base.transform.position = new Vector3(UIResolutionSet.newPosX(base.transform.position.x), base.transform.position.y, base.transform.position.z);
+		// ShouldScale takes priority: when both flags are set, only width is rescaled and scalexy
+		// is ignored. Position is always adjusted; only x passes through UIResolutionSet.
+		if (this.ShouldScale)
+		{
+			Vector3 vector = base.transform.localScale;
+			base.transform.localScale = new Vector3(UIResolutionSet.newScaleValue(vector.x), base.transform.localScale.y, base.transform.localScale.z);
+		}
+		else if (this.scalexy)
+		{
+			Vector3 vector2 = base.transform.localScale;
+			base.transform.localScale = new Vector3(UIResolutionSet.newScaleValue(vector2.x), UIResolutionSet.newScaleValue(base.transform.localScale.y), base.transform.localScale.z);
+		}
+	}
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class subscribeButton : MonoBehaviour
+{
+	public void SubscribeClick()
+	{
+	}
+}
