@@ -82,7 +82,7 @@ static object Value(string text, Type type)
 		return new GameObject(text).AddComponent<Collider>();
 	if (type.IsEnum)
 		return Enum.Parse(type, text);
-	return Convert.ChangeType(text, type == typeof(object) ? typeof(string) : type, CultureInfo.InvariantCulture);
+	return Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
 }
 
 static void Show(Transform transform, string indent)

@@ -26,8 +26,6 @@ namespace UnityEngine
 			obj.destroyed = true;
 			if (obj is Component component)
 				component.gameObject.components.Remove(component);
-			if (obj is GameObject gameObject)
-				PlayerLoop.Objects.Remove(gameObject);
 		}
 	}
 

@@ -1,5 +1,6 @@
-// Stand-in for Unity's small engine types (UnityEngine): saved preferences kept in memory, sound, camera,
-// animator, screen, log, and the value types. Only the members the game calls; sounds print what plays.
+// Stand-in for Unity's small engine types (UnityEngine) and UI components (UnityEngine.UI): saved preferences
+// kept in memory, sound, camera, animator, screen, log, the value types, Button, Text and Image. Only the
+// members the game calls; sounds print what plays.
 using System;
 using System.Collections.Generic;
 
