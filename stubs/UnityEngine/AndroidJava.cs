@@ -57,7 +57,7 @@ namespace UnityEngine
 
 		public void CallStatic(string methodName, params object[] args) => Run(methodName, args);
 
-		public T CallStatic<T>(string methodName, params object[] args) => Run(methodName, args) is T result ? result : default(T);
+		public T CallStatic<T>(string methodName, params object[] args) => Call<T>(methodName, args);
 
 		public T GetStatic<T>(string fieldName)
 		{
