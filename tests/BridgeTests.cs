@@ -11,7 +11,7 @@ public class BridgeTests : SceneTest
 	private static string[] Lines(string printed) => printed.Split(Environment.NewLine, StringSplitOptions.RemoveEmptyEntries);
 
 	[Fact]
-	public void J15_MenuStartsOneBridgeWithTheReviewFlagAndTheSdkBound()
+	public void MenuStartsOneBridgeWithTheReviewFlagAndTheSdkBound()
 	{
 		Assert.Contains("java: com.lanvaVia.decode.getNumber()", Printed(Start));
 		Assert.Same(GameObject.Find("AMenu"), AMenu.mInstance.gameObject);
@@ -23,7 +23,7 @@ public class BridgeTests : SceneTest
 	}
 
 	[Fact]
-	public void J16_PayAsksTheSdkAndAnUnpaidOrderGrantsNothing()
+	public void PayAsksTheSdkAndAnUnpaidOrderGrantsNothing()
 	{
 		Start();
 		string printed = Printed(() => AMenu.mInstance.showDialogBuyGem(Trains));
@@ -33,7 +33,7 @@ public class BridgeTests : SceneTest
 	}
 
 	[Fact]
-	public void J17_PaidOrderShowsTheToastAndUnlocksWhatWasBought()
+	public void PaidOrderShowsTheToastAndUnlocksWhatWasBought()
 	{
 		Start();
 		AMenu bridge = AMenu.mInstance;
@@ -52,7 +52,7 @@ public class BridgeTests : SceneTest
 	}
 
 	[Fact]
-	public void J18_DailyFreeCoinsOncePerDay()
+	public void DailyFreeCoinsOncePerDay()
 	{
 		Start();
 		PlayerPrefs.SetInt(Upgradepage.TotalCash, 500);
@@ -71,7 +71,7 @@ public class BridgeTests : SceneTest
 	}
 
 	[Fact]
-	public void J19_AdRewardTypesTenAndElevenRewardOthersDoNothing()
+	public void AdRewardTypesTenAndElevenRewardOthersDoNothing()
 	{
 		Start();
 		Assert.Contains("toast: 获得", Printed(() => AMenu.mInstance.onAdReward("1,10,0")));
@@ -82,7 +82,7 @@ public class BridgeTests : SceneTest
 	}
 
 	[Fact]
-	public void J20_AdsGoToTheBoundAdManagerExitAndOrdersToTheSdk()
+	public void AdsGoToTheBoundAdManagerExitAndOrdersToTheSdk()
 	{
 		AMenu.off_ctr = true;
 		Start();
@@ -104,7 +104,7 @@ public class BridgeTests : SceneTest
 	}
 
 	[Fact]
-	public void J21_PricesHintsAndGemNumbersWithTheirDefaults()
+	public void PricesHintsAndGemNumbersWithTheirDefaults()
 	{
 		Start();
 		AMenu bridge = AMenu.mInstance;
@@ -117,7 +117,7 @@ public class BridgeTests : SceneTest
 	}
 
 	[Fact]
-	public void J22_FreeSpFiveTimesADayCountResetOnANewDay()
+	public void FreeSpFiveTimesADayCountResetOnANewDay()
 	{
 		Assert.True(AMenu.IsFreeSPAevalible());
 		PlayerPrefs.SetString("free_sp_date", AMenu.getTodayDate());
@@ -132,7 +132,7 @@ public class BridgeTests : SceneTest
 	}
 
 	[Fact]
-	public void J23_ToastThroughTheUiThreadAndLogToConsoleAndAndroid()
+	public void ToastThroughTheUiThreadAndLogToConsoleAndAndroid()
 	{
 		Start();
 		string[] toast = Lines(Printed(() => AMenu.showToast("hi")));

@@ -4,7 +4,7 @@ using Xunit;
 public class MenuTests : SceneTest
 {
 	[Fact]
-	public void J1_SettingsSlideInShowingTheIconOfTheSoundState()
+	public void SettingsSlideInShowingTheIconOfTheSoundState()
 	{
 		Start();
 		Settingspage settings = Scene.Settings;
@@ -27,7 +27,7 @@ public class MenuTests : SceneTest
 	}
 
 	[Fact]
-	public void J2_SettingsBackSlidesOutThenHidesAtZeroWithTheClick()
+	public void SettingsBackSlidesOutThenHidesAtZeroWithTheClick()
 	{
 		Start();
 		Settingspage settings = Scene.Settings;
@@ -44,7 +44,7 @@ public class MenuTests : SceneTest
 	}
 
 	[Fact]
-	public void J3_MuteFlipsTheIconsAndTheFiveMenuSoundsThenClicks()
+	public void MuteFlipsTheIconsAndTheFiveMenuSoundsThenClicks()
 	{
 		Start();
 		Menupage menu = Scene.Menu;

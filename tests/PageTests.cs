@@ -14,7 +14,7 @@ public class PageTests : SceneTest
 	}
 
 	[Fact]
-	public void J10_UnlockAllButtonHidesAtFifteenTrainsOrTwentySevenLevels()
+	public void UnlockAllButtonHidesAtFifteenTrainsOrTwentySevenLevels()
 	{
 		Start();
 		Checkunlockallbuttonstatus trains = Scene.Upgrade.Unlockalltrainsbutton, levels = Scene.Levels.Unlockalllevelsbutton;
@@ -36,7 +36,7 @@ public class PageTests : SceneTest
 	}
 
 	[Fact]
-	public void J11_LevelButtonIsUsableOnlyWhenItsCharacterIsOne()
+	public void LevelButtonIsUsableOnlyWhenItsCharacterIsOne()
 	{
 		Start();
 		PlayerPrefs.SetString(Upgradepage.Totallevelsunlocked, "10");
@@ -45,7 +45,7 @@ public class PageTests : SceneTest
 	}
 
 	[Fact]
-	public void J12_OnlyCollectedPassengersOfTheLevelWalkToTheirTarget()
+	public void OnlyCollectedPassengersOfTheLevelWalkToTheirTarget()
 	{
 		Scene.Passengers._Allchars.Add(new GameObject("Stray").AddComponent<Charactermove>());
 		Start();
@@ -61,7 +61,7 @@ public class PageTests : SceneTest
 	}
 
 	[Fact]
-	public void J13_TrainRebindsEveryFortyFiveSecondsAndSoundsOnlyForItsTrigger()
+	public void TrainRebindsEveryFortyFiveSecondsAndSoundsOnlyForItsTrigger()
 	{
 		Assert.Contains("rebind Train", Printed(Start));
 		Assert.DoesNotContain("rebind", Printed(() => PlayerLoop.Run(44f)));
@@ -73,7 +73,7 @@ public class PageTests : SceneTest
 	}
 
 	[Fact]
-	public void J14_SignKeepsToTheEdgesOfAFourToThreeScreen()
+	public void SignKeepsToTheEdgesOfAFourToThreeScreen()
 	{
 		Screen.SetResolution(960, 720, false);
 		foreach ((bool shouldScale, bool scalexy, float width, float height) in new[] { (false, false, 2f, 2f), (true, true, 1.5f, 2f), (false, true, 1.5f, 1.5f) })

@@ -8,7 +8,7 @@ public class StoreTests : SceneTest
 	private string Label(string path) => Scene.Store.transform.FindChild(path).GetComponent<Text>().text;
 
 	[Fact]
-	public void J4_MenuStoreHidesAndLabelsItsOffersInGameStoreStays()
+	public void MenuStoreHidesAndLabelsItsOffersInGameStoreStays()
 	{
 		Start();
 		Storepage store = Scene.Store;
@@ -31,7 +31,7 @@ public class StoreTests : SceneTest
 	}
 
 	[Fact]
-	public void J5_StoreSlidesInWithTheCashAndGreysOutOwnedOffers()
+	public void StoreSlidesInWithTheCashAndGreysOutOwnedOffers()
 	{
 		PlayerPrefs.SetInt(Upgradepage.TotalCash, 700);
 		PlayerPrefs.SetString(Upgradepage.AlltrainsStatus, new string('1', 15));
@@ -51,7 +51,7 @@ public class StoreTests : SceneTest
 	}
 
 	[Fact]
-	public void J6_LeavingTheStoreHidesItAndEnablesThatPagesCamera()
+	public void LeavingTheStoreHidesItAndEnablesThatPagesCamera()
 	{
 		Start();
 		Storepage store = Scene.Store;
@@ -79,7 +79,7 @@ public class StoreTests : SceneTest
 	}
 
 	[Fact]
-	public void J7_CoinPacksAddTheirCoinsToTheSavedCash()
+	public void CoinPacksAddTheirCoinsToTheSavedCash()
 	{
 		Start();
 		int total = 0;
@@ -94,7 +94,7 @@ public class StoreTests : SceneTest
 	}
 
 	[Fact]
-	public void J8_UnlockAllTrainsSavesFifteenAndHidesTheUpgradeButton()
+	public void UnlockAllTrainsSavesFifteenAndHidesTheUpgradeButton()
 	{
 		Start();
 		Scene.Store.UnlockallTrains();
@@ -105,7 +105,7 @@ public class StoreTests : SceneTest
 	}
 
 	[Fact]
-	public void J9_UnlockAllLevelsSavesTwentySevenAndOpensEveryLevel()
+	public void UnlockAllLevelsSavesTwentySevenAndOpensEveryLevel()
 	{
 		Start();
 		PlayerPrefs.SetString(Upgradepage.Totallevelsunlocked, "000");
