@@ -210,53 +210,53 @@ public class Storepage : MonoBehaviour
 	public void Checkpurchasebuttonstatus()
 	{
 		// Counts every '1' in the saved string; other characters are ignored.
-		int num = 0;
-		char[] array = PlayerPrefs.GetString(Upgradepage.AlltrainsStatus).ToCharArray();
-		for (int i = 0; i < array.Length; i++)
+		int unlockedTrains = 0;
+		char[] trains = PlayerPrefs.GetString(Upgradepage.AlltrainsStatus).ToCharArray();
+		for (int i = 0; i < trains.Length; i++)
 		{
-			char c = array[i];
+			char c = trains[i];
 			if (c == '1')
 			{
-				num++;
+				unlockedTrains++;
 			}
 		}
 		// default(Color) is black with alpha 0, so setting alpha to 0.5 gives a half-transparent
 		// grey-out tint.
-		Color a = default(Color);
-		a.a = 0.5f;
-		if (num >= 15)
+		Color greyedOut = default(Color);
+		greyedOut.a = 0.5f;
+		if (unlockedTrains >= 15)
 		{
 			// This method only disables buttons and never re-enables them.
 			this.Unlockalltrainsbutton.interactable = false;
-			this.unlocktrainsimg.color = a;
-			this.unlocktrainstext.color = a;
-			this.unlocktrainstitletext.color = a;
+			this.unlocktrainsimg.color = greyedOut;
+			this.unlocktrainstext.color = greyedOut;
+			this.unlocktrainstitletext.color = greyedOut;
 		}
-		int num2 = 0;
-		char[] array2 = PlayerPrefs.GetString(Upgradepage.Totallevelsunlocked).ToCharArray();
-		for (int j = 0; j < array2.Length; j++)
+		int unlockedLevels = 0;
+		char[] levels = PlayerPrefs.GetString(Upgradepage.Totallevelsunlocked).ToCharArray();
+		for (int j = 0; j < levels.Length; j++)
 		{
-			char c2 = array2[j];
-			if (c2 == '1')
+			char c = levels[j];
+			if (c == '1')
 			{
-				num2++;
+				unlockedLevels++;
 			}
 		}
-		if (num2 >= 27)
+		if (unlockedLevels >= 27)
 		{
 			this.Unlockalllevelbutton.interactable = false;
-			this.unlocklevelstext.color = a;
-			this.unnlocklevelsimage.color = a;
-			this.unlocklevelstitletext.color = a;
+			this.unlocklevelstext.color = greyedOut;
+			this.unnlocklevelsimage.color = greyedOut;
+			this.unlocklevelstitletext.color = greyedOut;
 		}
 		// The combined offer greys out only when both single offers are already owned.
 		if (!this.Unlockalllevelbutton.interactable && !this.Unlockalltrainsbutton.interactable)
 		{
 			this.Unlockalllevelstrains.interactable = false;
-			this.Unlockalllevelstrainstext.color = a;
-			this.unlockalltrainslevel2.color = a;
-			this.unlockalltrainslevels1.color = a;
-			this.unlocklevelstrainstitletext.color = a;
+			this.Unlockalllevelstrainstext.color = greyedOut;
+			this.unlockalltrainslevel2.color = greyedOut;
+			this.unlockalltrainslevels1.color = greyedOut;
+			this.unlocklevelstrainstitletext.color = greyedOut;
 		}
 	}
 }
