@@ -1,5 +1,5 @@
 // The menu scene, built in code as a scene file loads: objects inactive, components added, public fields
-// wired (public lists and arrays empty, as Unity's serializer gives them), then activated by Activate.
+// wired (public lists empty, as Unity's serializer gives them), then activated by Activate.
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
@@ -66,8 +66,6 @@ public class MenuScene
 		page.Upgradebackbtn = Node("Upgradebackbtn", store);
 		page.Levelbackbtn = Node("Levelbackbtn", store);
 		page._Storetext = Child<Text>("Cash", store);
-		page._Rewardtexts = new Text[0];
-		page._Pricetexts = new Text[0];
 		StoreItem("Store1", store);
 		StoreItem("Store1", store);
 		GameObject levelsoffer = StoreItem("Store1 (4)", store);

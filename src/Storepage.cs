@@ -71,9 +71,6 @@ public class Storepage : MonoBehaviour
 		}
 		this.Upgradebackbtn.SetActive(false);
 		this.Levelbackbtn.SetActive(false);
-		for (int i = 0; i < this._Pricetexts.Length; i++)
-		{
-		}
 		if (!AMenu.off_ctr)
 		{
 			// Paths must match the child names exactly, or the lookup fails before the text is
