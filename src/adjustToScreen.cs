@@ -17,13 +17,11 @@ public class adjustToScreen : MonoBehaviour
 		// is ignored. Position is always adjusted; only x passes through UIResolutionSet.
 		if (this.ShouldScale)
 		{
-			Vector3 vector = base.transform.localScale;
-			base.transform.localScale = new Vector3(UIResolutionSet.newScaleValue(vector.x), base.transform.localScale.y, base.transform.localScale.z);
+			base.transform.localScale = new Vector3(UIResolutionSet.newScaleValue(base.transform.localScale.x), base.transform.localScale.y, base.transform.localScale.z);
 		}
 		else if (this.scalexy)
 		{
-			Vector3 vector2 = base.transform.localScale;
-			base.transform.localScale = new Vector3(UIResolutionSet.newScaleValue(vector2.x), UIResolutionSet.newScaleValue(base.transform.localScale.y), base.transform.localScale.z);
+			base.transform.localScale = new Vector3(UIResolutionSet.newScaleValue(base.transform.localScale.x), UIResolutionSet.newScaleValue(base.transform.localScale.y), base.transform.localScale.z);
 		}
 	}
 }
